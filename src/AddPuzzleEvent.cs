@@ -1,0 +1,39 @@
+using System;
+/// <summary>
+/// Stored puzzle-add event; the type is wrapped in a TypeWrapper so it can be written out and
+/// restored with a save.
+/// </summary>
+public class AddPuzzleEvent : GameEvent
+{
+    public TypeWrapper puzzleType = null;
+
+    public AddPuzzleEvent()
+    {
+        // for saving
+        return;
+    }
+
+    public AddPuzzleEvent(Type _puzzleType)
+    {
+        this.puzzleType = new TypeWrapper(_puzzleType);
+    }
+
+    public TypeWrapper PuzzleType
+    {
+        get
+        {
+            return this.puzzleType;
+        }
+        set
+        {
+            this.puzzleType = value;
+        }
+    }
+
+    public override string ToString()
+    {
+        // Throws if built with the parameterless constructor and never given a PuzzleType.
+        string ts = base.ToString() + " adding new puzzle " + this.puzzleType.TypeString;
+        return ts;
+    }
+}

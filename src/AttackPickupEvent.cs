@@ -1,0 +1,12 @@
+/// <summary>
+/// Raised when the attack pickup is collected.
+/// </summary>
+public class AttackPickupEvent : GameEvent
+{
+    public AttackPickup item;
+
+    public AttackPickupEvent(AttackPickup _item)
+    {
+        item = _item;
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Spawns a blood pickup at the given cell of the level.
+/// </summary>
+public class BloodSpawnEvent : SpawnPickupEventBase
+{
+    public BloodSpawnEvent(GridLevel _parentLevel, GridPos _gridPos) : base(_parentLevel, _gridPos) { }
+}

@@ -1,0 +1,20 @@
+/// <summary>
+/// Carries both outcome events so the handler can raise whichever matches the player's mana.
+/// </summary>
+public class CheckManaEvent : GameEvent
+{
+    public PlayerObject player;
+    public int manaCost;
+
+    public GameEvent successEvent;
+    public GameEvent failEvent;
+
+    public CheckManaEvent(PlayerObject _player, int _manaCost, GameEvent _successEvent, GameEvent _failEvent)
+    {
+        player = _player;
+        manaCost = _manaCost;
+
+        successEvent = _successEvent;
+        failEvent = _failEvent;
+    }
+}

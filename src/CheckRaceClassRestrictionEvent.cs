@@ -1,0 +1,18 @@
+/// <summary>
+/// Carries no data; receivers run the race and class restriction check.
+/// </summary>
+public class CheckRaceClassRestrictionEvent : GameEvent
+{
+    public CheckRaceClassRestrictionEvent()
+    {
+        this.storeEvent = false;
+
+        return;
+    }
+
+    public override string ToString()
+    {
+        string ts = base.ToString() + "Checking whether this race or class is restricted";
+        return ts;
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Carries no data; receivers apply crusader momentum.
+/// </summary>
+public class CrusaderMomentumEvent : GameEvent
+{
+    public CrusaderMomentumEvent()
+    {
+        return;
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Carries no data; receivers remove the dungeon exit.
+/// </summary>
+public class DungeonExitRemoveEvent : GameEvent
+{
+    public DungeonExitRemoveEvent()
+    {
+    }
+}

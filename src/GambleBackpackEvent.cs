@@ -1,0 +1,19 @@
+/// <summary>
+/// Stored event; the number of items to gamble rides along.
+/// </summary>
+public class GambleBackpackEvent : GameEvent
+{
+    public int numItems = 0;
+
+    public GambleBackpackEvent(int _numItems)
+    {
+        this.numItems = _numItems;
+    }
+
+    public override string ToString()
+    {
+        string ts = base.ToString() + " Lets GAMBLE!!!";
+        return ts;
+    }
+
+}

@@ -1,0 +1,18 @@
+/// <summary>
+/// Carries no data and is not kept in the event store.
+/// </summary>
+public class GoPlayEvent : GameEvent
+{
+    public GoPlayEvent()
+    {
+        this.storeEvent = false;
+
+        return;
+    }
+
+    public override string ToString()
+    {
+        string ts = base.ToString() + "You chose to GO PLAY";
+        return ts;
+    }
+}

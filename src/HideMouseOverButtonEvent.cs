@@ -1,0 +1,10 @@
+/// <summary>
+/// Hides the hover label shown by ShowMouseOverButtonEvent.
+/// </summary>
+public class HideMouseOverButtonEvent : GameEvent {
+
+	public HideMouseOverButtonEvent() {
+		storeEvent = false;
+	}
+
+}

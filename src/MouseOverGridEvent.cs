@@ -1,0 +1,31 @@
+/// <summary>
+/// Mouse over one grid cell; isSpoof marks events raised by code rather than the mouse.
+/// </summary>
+public class MouseOverGridEvent : GameEvent
+{
+    public GridPos gridPos;
+    public bool isSpoof;
+
+    /// <summary>
+    /// Real mouse hover, so isSpoof is false.
+    /// </summary>
+    public MouseOverGridEvent(GridPos _gridPos)
+    {
+        this.gridPos = _gridPos;
+        this.isSpoof = false;
+        this.storeEvent = false;
+    }
+
+    public MouseOverGridEvent(GridPos _gridPos, bool _isSpoof)
+    {
+        this.gridPos = _gridPos;
+        this.isSpoof = _isSpoof;
+        this.storeEvent = false;
+    }
+
+    public override string ToString()
+    {
+        return ( base.ToString() + " mouse in grid block x: " + this.gridPos.x + " y: " + this.gridPos.y);
+    }
+
+}

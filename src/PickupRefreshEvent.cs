@@ -1,0 +1,10 @@
+/// <summary>
+/// Carries no data; receivers refresh pickups.
+/// </summary>
+public class PickupRefreshEvent : GameEvent 
+{
+    public PickupRefreshEvent()
+    {
+        return;
+    }
+}

@@ -1,0 +1,20 @@
+public class PlayerConvertItemEvent : GameEvent
+{
+    public PlayerObject player;
+    public InventoryItem item;
+    public int conversionAmount;
+
+    public PlayerConvertItemEvent(PlayerObject _player, InventoryItem _item)
+    {
+        player = _player;
+        item = _item;
+        // Amount is fixed when the event is built; ToString reads the item's current value.
+        conversionAmount = _item.ConversionValue;
+    }
+
+    public override string ToString()
+    {
+        string ts = base.ToString() + item.Name + " converted for " + item.ConversionValue;
+        return ts;
+    }
+}

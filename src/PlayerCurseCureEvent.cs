@@ -1,0 +1,18 @@
+/// <summary>
+/// Cures one curse from the player.
+/// </summary>
+public class PlayerCurseCureEvent : GameEvent
+{
+    public PlayerObject player;
+
+    public PlayerCurseCureEvent(PlayerObject _player)
+    {
+        player = _player;
+    }
+
+    public override string ToString()
+    {
+        string ts = base.ToString() + " Player cured of one curse";
+        return ts;
+    }
+}

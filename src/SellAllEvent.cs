@@ -1,0 +1,17 @@
+/// <summary>
+/// Carries no data and is not kept in the event store.
+/// </summary>
+public class SellAllEvent : GameEvent
+{
+    public SellAllEvent()
+    {
+        this.storeEvent = false;
+    }
+
+    public override string ToString()
+    {
+        string ts = base.ToString() + "sell everything!! who needs furniture";
+        return ts;
+    }
+
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Shows the corrosion thought bubble for this player and enemy.
+/// </summary>
+public class ThoughtBubbleCorrosionEvent : GameEvent {
+
+	public PlayerObject player;
+	public EnemyBase enemy;
+
+	public ThoughtBubbleCorrosionEvent(PlayerObject _player, EnemyBase _enemy) {
+		this.player = _player;
+		this.enemy = _enemy;
+		this.storeEvent = false;
+	}
+
+}

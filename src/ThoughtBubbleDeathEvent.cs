@@ -1,0 +1,15 @@
+/// <summary>
+/// Shows the death thought bubble for this player and enemy.
+/// </summary>
+public class ThoughtBubbleDeathEvent : GameEvent {
+
+	public PlayerObject player;
+	public EnemyBase enemy;
+
+	public ThoughtBubbleDeathEvent(PlayerObject _player, EnemyBase _enemy) {
+		this.player = _player;
+		this.enemy = _enemy;
+		this.storeEvent = false;
+	}
+
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Shows the dodge thought bubble for this player and enemy.
+/// </summary>
+public class ThoughtBubbleDodgeEvent : GameEvent {
+
+	public PlayerObject player;
+	public EnemyBase enemy;
+
+	public ThoughtBubbleDodgeEvent(PlayerObject _player, EnemyBase _enemy) {
+		this.player = _player;
+		this.enemy = _enemy;
+		this.storeEvent = false;
+	}
+
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Pairs with UIShowLoadingPanelEvent.
+/// </summary>
+public class UIHideLoadingPanelEvent : GameEvent {
+
+	public UIHideLoadingPanelEvent() {
+		this.storeEvent = false;
+	}
+}

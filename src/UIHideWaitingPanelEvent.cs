@@ -1,0 +1,9 @@
+/// <summary>
+/// Pairs with UIShowWaitingPanelEvent.
+/// </summary>
+public class UIHideWaitingPanelEvent : GameEvent {
+
+	public UIHideWaitingPanelEvent() {
+		this.storeEvent = false;
+	}
+}
