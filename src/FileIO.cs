@@ -662,12 +662,12 @@ public class FileIO
 			}
 
 			DirectoryInfo di = new DirectoryInfo(Application.dataPath);
-			di.CreateSubdirectory(di.FullName + "/Saves");
+			di.CreateSubdirectory("Saves");
 			
 			
-			di.CreateSubdirectory(di.FullName + "/Saves/" + lfn);
+			di.CreateSubdirectory("Saves/" + lfn);
 			if(_profileName != "default")
-				di.CreateSubdirectory(di.FullName + "/Saves/" + lfn + "/" +  _profileName);
+				di.CreateSubdirectory("Saves/" + lfn + "/" +  _profileName);
 		
 			return  new FileInfo(Application.dataPath + "/Saves/" + lfn + "/" +  _profileName + ".sav");
 		}
@@ -703,12 +703,12 @@ public class FileIO
 		string lfn = _steamID;
 
 			DirectoryInfo di = new DirectoryInfo(Application.dataPath);
-			di.CreateSubdirectory(di.FullName + "/Saves");
+			di.CreateSubdirectory("Saves");
 		
 		
-			di.CreateSubdirectory(di.FullName + "/Saves/" + lfn);
+			di.CreateSubdirectory("Saves/" + lfn);
 			if(_profileName != "default")
-				di.CreateSubdirectory(di.FullName + "/Saves/" + lfn + "/" +  _profileName);
+				di.CreateSubdirectory("Saves/" + lfn + "/" +  _profileName);
 	
 			return  new FileInfo(Application.dataPath + "/Saves/" + lfn + "/" +  _profileName + ".sav");
 		}
@@ -744,16 +744,16 @@ public class FileIO
 		}
 
 			DirectoryInfo di = new DirectoryInfo(Application.dataPath);
-			di.CreateSubdirectory(di.FullName + "/Saves");
+			di.CreateSubdirectory("Saves");
 		
 			
 			
 			
 		
-			di.CreateSubdirectory(di.FullName + "/Saves/" + lfn);
+			di.CreateSubdirectory("Saves/" + lfn);
 			
 		if(_profileName != "default")
-			di.CreateSubdirectory(di.FullName + "/Saves/" + lfn + "/" +  _profileName);
+			di.CreateSubdirectory("Saves/" + lfn + "/" +  _profileName);
 		return  new FileInfo(Application.dataPath + "/Saves/" + lfn + "/" +  _profileName + "/" +  _runGUID + ".run");
 		}
 		
@@ -789,12 +789,12 @@ public class FileIO
 		string lfn = _steamID;
 
 			DirectoryInfo di = new DirectoryInfo(Application.dataPath);
-			di.CreateSubdirectory(di.FullName + "/Saves");
+			di.CreateSubdirectory("Saves");
 		
 		
-			di.CreateSubdirectory(di.FullName + "/Saves/" + lfn);
+			di.CreateSubdirectory("Saves/" + lfn);
 			if(_profileName != "default")
-				di.CreateSubdirectory(di.FullName + "/Saves/" + lfn + "/" +  _profileName);
+				di.CreateSubdirectory("Saves/" + lfn + "/" +  _profileName);
 			
 	
 			return  new FileInfo(Application.dataPath + "/Saves/" + lfn + "/" +  _profileName + "/" +  _runGUID + ".run");

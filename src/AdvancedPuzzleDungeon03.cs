@@ -1,0 +1,3 @@
+public class AdvancedPuzzleDungeon03 : DungeonBuilderBase
+{
+}

@@ -1,0 +1,3 @@
+public class BinlorPuzzleDungeon03 : DungeonBuilderBase
+{
+}

@@ -1,0 +1,3 @@
+public class DraculPuzzleDungeon01 : DungeonBuilderBase
+{
+}

@@ -1,0 +1,3 @@
+public class EarthPuzzleDungeon01 : DungeonBuilderBase
+{
+}

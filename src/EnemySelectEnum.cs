@@ -1,0 +1,10 @@
+using UnityEngine;
+
+	/// <summary>
+	/// Which mouse button selects an enemy; Reset until one is chosen.
+	/// </summary>
+	public enum EnemySelectEnum {
+		Reset,
+		Normal,
+		Inverted
+	}

@@ -1,0 +1,3 @@
+public class GGPuzzleDungeon02 : DungeonBuilderBase
+{
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// A button that is only its Text: a label centred on a clickable area of its size.
+/// </summary>
+public class TextButton : ButtonBase
+{
+	protected TextMeshBase label;
+
+	public static TextButton CreateNew(float _width, float _height, string _text)
+	{
+		GameObject g = new GameObject();
+		TextButton button = (TextButton)g.AddComponent(typeof(TextButton));
+		button.Width = _width;
+		button.Height = _height;
+
+		button.label = TextMeshBase.CreateNew();
+		button.AddChild(button.label);
+		button.Text = _text;
+		return button;
+	}
+
+	public string Text
+	{
+		get { return label.Text; }
+		set
+		{
+			label.Text = value;
+			// Centred; the label's position is its top-left corner.
+			label.transform.localPosition = new Vector3((Width - label.Width) / 2f, (Height + label.Height) / 2f, -0.1f);
+		}
+	}
+}

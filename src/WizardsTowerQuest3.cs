@@ -1,0 +1,3 @@
+public class WizardsTowerQuest3 : QuestBase
+{
+}
