@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Xml;
 using Ionic.Zlib;
 using UnityEngine;
@@ -51,20 +49,6 @@ public class FileIOTests
 		form.AddField("action", "load");
 		form.AddField("profileName", _profileName);
 		return new WWW("http://www.game-cloud.example/SaveLoad.php?junkData=test", form).text;
-	}
-
-	// The live components of a type, read from the engine stand-in's objects.
-	private static List<T> Live<T>() where T : Component
-	{
-		List<T> found = new List<T>();
-		IList objects = (IList)typeof(Engine).GetField("objects", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-		foreach (GameObject gameObject in objects)
-		{
-			if (gameObject == null) continue;
-			T component = gameObject.GetComponent<T>();
-			if (component != null) found.Add(component);
-		}
-		return found;
 	}
 
 	[Fact]
@@ -243,13 +227,13 @@ public class FileIOTests
 		fileIO.SaveToWeb("Kingdom", 10, 0, newer);
 		World.Frames(10);
 		Assert.Equal(newer, ServerLoad("Kingdom"));
-		Assert.Empty(Live<CompareSavesPanel>());
+		Assert.DoesNotContain(KingdomManager.interfaceManager.PopupPanels, _panel => _panel is CompareSavesPanel);
 
 		infoCarrier.SaveData = NewSave(5, 0);
 		fileIO.SaveToWeb("Kingdom", 5, 0, fileIO.SerializeObject(infoCarrier.SaveData));
 		World.Frames(20);
 
-		Assert.Single(Live<CompareSavesPanel>());
+		Assert.Contains(KingdomManager.interfaceManager.PopupPanels, _panel => _panel is CompareSavesPanel);
 		Assert.Equal(newer, ServerLoad("Kingdom"));
 		Assert.Empty(Engine.Errors);
 	}

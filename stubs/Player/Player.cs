@@ -4,7 +4,8 @@
 // input, one a line:
 //   click TEXT   mouse down and up on the visible button whose label reads TEXT
 //                (or the OnGUI button with that text)
-//   type TEXT    types TEXT into the next OnGUI text or password field, in drawing order
+//   type TEXT    types TEXT into the next OnGUI text or password field, in drawing order,
+//                in place of what it held
 //   key NAME     presses a key (for example: key Return)
 //   wait S       plays S seconds
 // After each command it plays half a second of frames and prints the screen as text. End of

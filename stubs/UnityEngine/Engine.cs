@@ -272,7 +272,7 @@ namespace UnityEngine
 			if (_text == null) _text = string.Empty;
 			if (pendingType != null && index == nextField)
 			{
-				_text += pendingType;
+				_text = pendingType;
 				pendingType = null;
 				nextField++;
 			}
@@ -307,10 +307,13 @@ namespace UnityEngine
 			guiItems.Add(item);
 		}
 
-		/// <summary>Types text into the next OnGUI text or password field, in drawing order.</summary>
+		/// <summary>
+		/// Types text into the next OnGUI text or password field, in drawing order, in place of
+		/// what the field held.
+		/// </summary>
 		public static void TypeText(string _text)
 		{
-			pendingType = (pendingType ?? string.Empty) + _text;
+			pendingType = _text;
 		}
 
 		/// <summary>Presses a key: OnGUI sees KeyDown in the next frame, then KeyUp.</summary>
