@@ -25,10 +25,15 @@ public class DDGameObject : MonoBehaviour
 
 	/// <summary>
 	/// The child keeps its world position, as the engine does; callers set its localPosition after.
+	/// A child put on a hidden object is hidden with it.
 	/// </summary>
 	public void AddChild(DDGameObject _child)
 	{
 		_child.transform.parent = transform;
+		if (!visible && !_child.LockVisibility)
+		{
+			_child.Visible = false;
+		}
 	}
 
 	public virtual void Destroy()

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The game's start: the component that the first scene carries. It puts the session state, the
-/// event system, the kingdom's managers and the menu's handlers in place, then opens the splash
+/// event system, the kingdom's managers and the handlers in place, then opens the splash
 /// screen and loads the default profile.
 /// </summary>
 public class GameStart : MonoBehaviour
@@ -17,6 +17,7 @@ public class GameStart : MonoBehaviour
 		KingdomManager.toastManager = new ToastManager();
 
 		new MenuEventHandler();
+		new PuzzleCompletionHandler();
 
 		SplashPanel.CreateNew();
 		EventManager.AddEvent(new LoadProfileEvent("default"));

@@ -95,21 +95,6 @@ public class ScrollingGroup : DDGameObject
 		LayoutObjects();
 	}
 
-	/// <summary>
-	/// Hides again, each frame, what was added to a hidden object after it was hidden (such as a
-	/// button put on a listing after the listing joined the group).
-	/// </summary>
-	protected void Update()
-	{
-		for (int i = 0; i < scrollObjects.Count; i++)
-		{
-			if (i < firstShown || i >= firstShown + visibleCount)
-			{
-				scrollObjects[i].Visible = false;
-			}
-		}
-	}
-
 	protected void LayoutObjects()
 	{
 		firstShown = Mathf.Max(0, Mathf.Min(firstShown, scrollObjects.Count - visibleCount));

@@ -11,13 +11,17 @@ public class TextButton : ButtonBase
 	{
 		GameObject g = new GameObject();
 		TextButton button = (TextButton)g.AddComponent(typeof(TextButton));
-		button.Width = _width;
-		button.Height = _height;
-
-		button.label = TextMeshBase.CreateNew();
-		button.AddChild(button.label);
-		button.Text = _text;
+		button.SetupLabel(_width, _height, _text, TextMeshBase.DefaultFont);
 		return button;
+	}
+
+	protected void SetupLabel(float _width, float _height, string _text, string _font)
+	{
+		Width = _width;
+		Height = _height;
+		label = TextMeshBase.CreateNew(_font);
+		AddChild(label);
+		Text = _text;
 	}
 
 	public string Text
@@ -26,7 +30,7 @@ public class TextButton : ButtonBase
 		set
 		{
 			label.Text = value;
-			// Centred; the label's position is its top-left corner.
+			// Centred; the label's position is its top-left corner, in front of the button.
 			label.transform.localPosition = new Vector3((Width - label.Width) / 2f, (Height + label.Height) / 2f, -0.1f);
 		}
 	}

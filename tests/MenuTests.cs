@@ -27,6 +27,20 @@ public class MenuTests
 		Play();
 	}
 
+	// A profile, then the splash's login with the account ann@example.com (password "secret").
+	private static void LogIn(string _password)
+	{
+		World.Start();
+		World.server.AddAccount("ann@example.com", md5.MD5("secret"));
+		CreateProfile("Alice");
+		Click("Log in");
+		Engine.TypeText("ann@example.com");
+		Play();
+		Engine.TypeText(_password);
+		Play();
+		Click("Login");
+	}
+
 	[Fact]
 	public void NewProfileIsCreatedFromTheSplash()
 	{
@@ -76,15 +90,7 @@ public class MenuTests
 	[Fact]
 	public void LoginWithWrongPasswordShowsTheError()
 	{
-		World.Start();
-		World.server.AddAccount("ann@example.com", md5.MD5("secret"));
-		CreateProfile("Alice");
-		Click("Log in");
-		Engine.TypeText("ann@example.com");
-		Play();
-		Engine.TypeText("wrong");
-		Play();
-		Click("Login");
+		LogIn("wrong");
 
 		Assert.Contains("Wrong e-mail or password.", Engine.Screen());
 		Assert.False(InfoCarrier.GetInfoCarrier().Online);
@@ -94,15 +100,7 @@ public class MenuTests
 	[Fact]
 	public void LoginWithKnownAccountGoesOnlineAndLogsOut()
 	{
-		World.Start();
-		World.server.AddAccount("ann@example.com", md5.MD5("secret"));
-		CreateProfile("Alice");
-		Click("Log in");
-		Engine.TypeText("ann@example.com");
-		Play();
-		Engine.TypeText("secret");
-		Play();
-		Click("Login");
+		LogIn("secret");
 
 		InfoCarrier carrier = InfoCarrier.GetInfoCarrier();
 		Assert.True(carrier.Online);

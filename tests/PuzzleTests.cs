@@ -35,8 +35,7 @@ public class PuzzleTests
 	[Fact]
 	public void APackCompletesWithItsRewardOnceItsPuzzlesAreDone()
 	{
-		World.New();
-		new PuzzleCompletionHandler();
+		World.Start();
 		BinlorPuzzles pack = new BinlorPuzzles();
 		InfoCarrier.GetInfoCarrier().Puzzles.Add(pack);
 		List<GameEvent> gold = World.Record(typeof(UIUpdateGoldDisplay));

@@ -21,13 +21,7 @@ public static class World
 	/// </summary>
 	public static void New()
 	{
-		Engine.Reset();
-		Engine.Output = delegate { };
-		Steamworks.SteamInterface = null;
-		SteamApps.subscribed = false;
-		Application.dataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"), "Data");
-		server = new GameWebServer(Application.dataPath + "/WebServer");
-		server.Register();
+		Fresh();
 		GameObject g = new GameObject("World");
 		g.AddComponent(typeof(InfoCarrier));
 		g.AddComponent(typeof(EventManager));
@@ -39,15 +33,21 @@ public static class World
 	/// <summary>A fresh world with the game started as the player starts it.</summary>
 	public static void Start()
 	{
+		Fresh();
+		new GameObject("GameStart").AddComponent(typeof(GameStart));
+		Frames(3);
+	}
+
+	private static void Fresh()
+	{
 		Engine.Reset();
 		Engine.Output = delegate { };
 		Steamworks.SteamInterface = null;
 		SteamApps.subscribed = false;
+		GameManager.player = null;
 		Application.dataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"), "Data");
 		server = new GameWebServer(Application.dataPath + "/WebServer");
 		server.Register();
-		new GameObject("GameStart").AddComponent(typeof(GameStart));
-		Frames(3);
 	}
 
 	public static void Frames(int _count = 1)
