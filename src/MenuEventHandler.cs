@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -184,7 +185,7 @@ public class MenuEventHandler : GameEventHandler
 
 	public void ProcessGameEvent(SaveAllDungeonRunsEvent _event)
 	{
-		System.Collections.Generic.List<DungeonRunSaveData> runs = new System.Collections.Generic.List<DungeonRunSaveData>(InfoCarrier.GetInfoCarrier().DungeonRunUploadQueue);
+		List<DungeonRunSaveData> runs = new List<DungeonRunSaveData>(InfoCarrier.GetInfoCarrier().DungeonRunUploadQueue);
 		InfoCarrier.GetInfoCarrier().DungeonRunUploadQueue.Clear();
 		foreach (DungeonRunSaveData run in runs)
 		{

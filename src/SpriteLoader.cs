@@ -17,7 +17,18 @@ public class SpriteLoader
 		return spriteLoader;
 	}
 
-	protected SpriteBase MakeSprite(string _texture, Vector4 _rect, float _width, float _height)
+	/// <summary>
+	/// The whole texture, _pixelWidth by _pixelHeight pixels, shown _width by _height units.
+	/// </summary>
+	public SpriteBase CreateSprite(string _texture, float _pixelWidth, float _pixelHeight, float _width, float _height)
+	{
+		return CreateSprite(_texture, new Vector4(0f, 0f, _pixelWidth, _pixelHeight), _width, _height);
+	}
+
+	/// <summary>
+	/// The part of the texture from (x, y) to (z, w) in pixels.
+	/// </summary>
+	public SpriteBase CreateSprite(string _texture, Vector4 _rect, float _width, float _height)
 	{
 		GameObject g = new GameObject();
 		SpriteBase sprite = (SpriteBase)g.AddComponent(typeof(SpriteBase));
@@ -29,28 +40,12 @@ public class SpriteLoader
 	}
 
 	/// <summary>
-	/// The whole texture, _pixelWidth by _pixelHeight pixels, shown _width by _height units.
-	/// </summary>
-	public SpriteBase CreateSprite(string _texture, float _pixelWidth, float _pixelHeight, float _width, float _height)
-	{
-		return MakeSprite(_texture, new Vector4(0f, 0f, _pixelWidth, _pixelHeight), _width, _height);
-	}
-
-	/// <summary>
-	/// The part of the texture from (x, y) to (z, w) in pixels.
-	/// </summary>
-	public SpriteBase CreateSprite(string _texture, Vector4 _rect, float _width, float _height)
-	{
-		return MakeSprite(_texture, _rect, _width, _height);
-	}
-
-	/// <summary>
 	/// The part of the texture stretched to the size with its borders (pixels) kept unstretched;
 	/// only drawing would use the borders.
 	/// </summary>
 	public SpriteBase CreateStretchedBorderedSprite(string _texture, Vector4 _rect, float _width, float _height, int _borderLeft, int _borderRight, int _borderTop, int _borderBottom)
 	{
-		return MakeSprite(_texture, _rect, _width, _height);
+		return CreateSprite(_texture, _rect, _width, _height);
 	}
 
 	public SpriteBase CreatePaperSprite(float _width, float _height)
@@ -60,12 +55,12 @@ public class SpriteLoader
 
 	public SpriteBase CreatePaperSprite(float _width, float _height, int _style)
 	{
-		return MakeSprite("paper " + _style, new Vector4(), _width, _height);
+		return CreateSprite("paper " + _style, new Vector4(), _width, _height);
 	}
 
 	public SpriteBase CreateSmallPaperSprite(float _width, float _height, int _style)
 	{
-		return MakeSprite("small paper " + _style, new Vector4(), _width, _height);
+		return CreateSprite("small paper " + _style, new Vector4(), _width, _height);
 	}
 
 	/// <summary>
@@ -73,6 +68,6 @@ public class SpriteLoader
 	/// </summary>
 	public SpriteBase GetSpriteFromNumber(int _spriteNumber, float _width, float _height)
 	{
-		return MakeSprite("sprite " + _spriteNumber, new Vector4(), _width, _height);
+		return CreateSprite("sprite " + _spriteNumber, new Vector4(), _width, _height);
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 
 public class md5
@@ -7,12 +8,6 @@ public class md5
 	/// </summary>
 	public static string MD5(string _text)
 	{
-		byte[] hash = System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(_text));
-		StringBuilder hex = new StringBuilder();
-		foreach (byte b in hash)
-		{
-			hex.Append(b.ToString("x2"));
-		}
-		return hex.ToString();
+		return Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(_text)));
 	}
 }

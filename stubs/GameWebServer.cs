@@ -261,6 +261,6 @@ public class GameWebServer
 
 	private static string MD5(string _text)
 	{
-		return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(_text))).ToLowerInvariant();
+		return Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(_text)));
 	}
 }
