@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// Pop-up for a save conflict: shows the order stamps of the save on this computer and of the one
-/// in the cloud, and lets the player keep one. Keeping the local save saves it again; taking the
-/// cloud's loads it in place of the local one. Both buttons also close the panel.
+/// in the cloud, and lets the player keep one. Keeping the local save saves it again, numbered
+/// after the cloud's; taking the cloud's loads it in place of the local one. Both buttons also
+/// close the panel.
 /// </summary>
 public class CompareSavesPanel : InfoPanelBase
 {
@@ -12,7 +13,7 @@ public class CompareSavesPanel : InfoPanelBase
 	public PaperTextButton webButton;
 
 	protected SaveData localSave;
-	protected SaveData webSave;
+	public SaveData webSave;
 
 	protected override void SetupDDGameObject()
 	{

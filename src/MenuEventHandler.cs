@@ -10,6 +10,8 @@ public class MenuEventHandler : GameEventHandler
 {
 	protected FileIO fileIO = new FileIO();
 	private string loginURL = "http://www.game-cloud.example/SaveLoad.php?junkData=";
+	// The kingdom's side column of the profile played last.
+	protected KingdomSideInfoPanel kingdomColumn;
 
 	public MenuEventHandler()
 		: base(500)
@@ -148,8 +150,9 @@ public class MenuEventHandler : GameEventHandler
 	public void ProcessGameEvent(UIInitiateNewKingdom _event)
 	{
 		fileIO.LoadFromDisk(InfoCarrier.GetInfoCarrier().ProfileName);
-		KingdomSideInfoPanel column = KingdomSideInfoPanel.CreateNew();
-		column.AddPanel(KingdomSidePanel_Header.CreateNew(column));
+		if (kingdomColumn != null) kingdomColumn.Destroy();
+		kingdomColumn = KingdomSideInfoPanel.CreateNew();
+		kingdomColumn.AddPanel(KingdomSidePanel_Header.CreateNew(kingdomColumn));
 	}
 
 	public void ProcessGameEvent(UIOpenExternalLinkEvent _event)
@@ -164,6 +167,14 @@ public class MenuEventHandler : GameEventHandler
 	public void ProcessGameEvent(SaveKingdomEvent _event)
 	{
 		SaveData save = InfoCarrier.GetInfoCarrier().SaveData;
+		// Kept over the cloud's save, the local one is numbered after it.
+		if (_event.callerType == typeof(CompareSavesPanel))
+		{
+			foreach (InfoPanelBase panel in KingdomManager.interfaceManager.PopupPanels)
+			{
+				if (panel is CompareSavesPanel) save.OrderStamp = Mathf.Max(save.OrderStamp, ((CompareSavesPanel)panel).webSave.OrderStamp);
+			}
+		}
 		save.OrderStamp++;
 		string saveData = fileIO.SerializeObject(save);
 		InfoCarrier.GetInfoCarrier().IsSaving = true;
@@ -277,6 +288,10 @@ public class MenuEventHandler : GameEventHandler
 			if (_remember)
 			{
 				PlayerPrefs.SetString("dd_user_email", _user);
+			}
+			foreach (InfoPanelBase panel in KingdomManager.interfaceManager.PopupPanels)
+			{
+				if (panel is LoginPanel) EventManager.AddEvent(new UIClosePanelEvent(panel));
 			}
 			EventManager.AddEvent(new UISetSplashModeEvent(splashScreenMode.entry));
 			EventManager.AddEvent(new LoadProfileEvent("default"));

@@ -239,6 +239,36 @@ public class FileIOTests
 	}
 
 	[Fact]
+	public void KeepingTheLocalSaveStoresItInTheCloud()
+	{
+		World.New();
+		new MenuEventHandler();
+		InfoCarrier infoCarrier = LogIn("secret");
+		FileIO fileIO = new FileIO();
+		infoCarrier.SaveData = NewSave(1, 0);
+		fileIO.SaveToWeb("Kingdom", 1, 0, fileIO.SerializeObject(infoCarrier.SaveData));
+		World.Frames(10);
+
+		infoCarrier.SaveData = NewSave(-5, 0);
+		EventManager.AddEvent(new SaveKingdomEvent("Kingdom", null));
+		World.Frames(20);
+		Assert.Contains("This computer: save number -4", string.Join(" ", Engine.Screen()));
+
+		Assert.True(Engine.Click("Keep local save"));
+		World.Frames(20);
+		Assert.DoesNotContain(KingdomManager.interfaceManager.PopupPanels, _panel => _panel is CompareSavesPanel);
+		Assert.Equal(2, fileIO.DeserializeObject(ServerLoad("Kingdom")).OrderStamp);
+
+		List<GameEvent> completed = World.Record(typeof(SaveKingdomCompleteEvent));
+		EventManager.AddEvent(new SaveKingdomEvent("Kingdom", null));
+		World.Frames(20);
+		Assert.Single(completed);
+		Assert.Equal(3, fileIO.DeserializeObject(ServerLoad("Kingdom")).OrderStamp);
+		Assert.DoesNotContain(KingdomManager.interfaceManager.PopupPanels, _panel => _panel is CompareSavesPanel);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void WrongPasswordIsRefused()
 	{
 		World.New();

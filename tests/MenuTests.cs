@@ -73,6 +73,24 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void PlayingAnotherProfileReplacesTheKingdomColumn()
+	{
+		World.Start();
+		CreateProfile("Alice");
+		Click("Play");
+		Click("Change profile");
+		Click("Create");
+		CreateProfile("Bob");
+		Click("Play");
+
+		List<string> screen = Engine.Screen();
+		Assert.Single(screen, _line => _line.Contains("Change profile"));
+		Assert.Contains("Bob", screen);
+		Assert.DoesNotContain("Alice", screen);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void ProfileIsDeletedThroughTheConfirmationPanel()
 	{
 		World.Start();
@@ -115,6 +133,40 @@ public class MenuTests
 		Assert.Equal(string.Empty, carrier.username);
 		Assert.Contains("Log in", Engine.Screen());
 		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void LoginPanelShowsAFailedLoginAndClosesOnSuccess()
+	{
+		World.Start();
+		World.server.AddAccount("ann@example.com", md5.MD5("secret"));
+		CreateProfile("Alice");
+		LoginPanel.CreateNew();
+		Play();
+		Engine.TypeText("ann@example.com");
+		Play();
+		Engine.TypeText("wrong");
+		Play();
+		Click("Login");
+		Assert.Contains("Wrong e-mail or password.", Engine.Screen());
+		Assert.Contains("e-mail:", Engine.Screen());
+
+		Engine.TypeText("ann@example.com");
+		Play();
+		Engine.TypeText("secret");
+		Play();
+		Click("Login");
+		Assert.True(InfoCarrier.GetInfoCarrier().Online);
+		Assert.DoesNotContain("e-mail:", Engine.Screen());
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void SteamTickerGivesUpAfterItsRetries()
+	{
+		World.Start();
+		Play(20f);
+		Assert.Contains("Unable to connect to Steam", Engine.Screen());
 	}
 
 	[Fact]
