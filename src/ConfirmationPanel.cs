@@ -111,8 +111,8 @@ public class ConfirmationPanel : InfoPanelBase
 
       this.SetBackground(12, "textures/UI/panels/speechBubble", new Vector4(0f, 0f, 32f, 32f), bgWidth, bgHeight);
 
-      // Re-centred on (10, 10) after resizing, keeping the z set in PopulatePanel.
-      this.transform.position = new Vector3(10f - Width / 2, 10f - Height / 2, transform.position.z);
+      // Re-centred in the view after resizing, keeping the z set in PopulatePanel.
+      this.transform.position = new Vector3(40f / 3f - Width / 2, 10f - Height / 2, transform.position.z);
 
       // Text is placed from the top because its local position is its top-left corner, 0.5 below
       // the panel's upper edge.

@@ -12,9 +12,9 @@ using Ionic.Zlib;
 public class FileIO
 {
 	int version = 49;
-	private string saveLoadURL = "http://www.game-cloud.example/SaveLoad.php?junkData=";
-	private string saveLoadRunsURL = "http://www.game-cloud.example/SaveLoadRunData.php?junkData=";
-	private string saveStatsURL = "http://www.game-cloud.example/SaveStatsData.php?junkData=";
+	private string saveLoadURL = "https://www.game-cloud.example/SaveLoad.php?junkData=";
+	private string saveLoadRunsURL = "https://www.game-cloud.example/SaveLoadRunData.php?junkData=";
+	private string saveStatsURL = "https://www.game-cloud.example/SaveStatsData.php?junkData=";
 	
 	
 	public int Version
@@ -58,12 +58,11 @@ public class FileIO
 			return new SaveData();
 		}
 		
+		try
+		{
 		if(_saveData.IndexOf("<property name=\"Version\"") < 0)
 			_saveData = DeflateStream.UncompressString(MyBitConverter.HexStringToBytes(_saveData));
 		
-		try
-		{
-
 		int versionIndex = _saveData.IndexOf("<property name=\"Version\"");
 		versionIndex = _saveData.IndexOf(">",versionIndex);
 		int _saveVersion = int.Parse(_saveData.Substring(versionIndex+1, _saveData.IndexOf("<",versionIndex) - (versionIndex+1) )); 
@@ -99,21 +98,14 @@ public class FileIO
 		{
 			if(!fi.Exists)
 			{
-				sr = fi.CreateText();
-				
-				sr.Write(_xmlData);
-				
-				sr.Close();
+				using(sr = fi.CreateText())
+					sr.Write(_xmlData);
 			}
 			else
 			{
 				FileInfo backUp = new FileInfo(fi.FullName + ".write");
-				sr = backUp.CreateText();
-				
-				sr.Write(_xmlData);
-				
-				
-				sr.Close();
+				using(sr = backUp.CreateText())
+					sr.Write(_xmlData);
 				
 				backUp.Replace(fi.FullName, fi.FullName + ".bak");
 			}
@@ -124,20 +116,14 @@ public class FileIO
 		{
 			if(!fi.Exists)
 			{
-				sr = fi.CreateText();
-				
-				sr.Write(_xmlData);
-				
-				sr.Close();
+				using(sr = fi.CreateText())
+					sr.Write(_xmlData);
 			}
 			else
 			{
 				FileInfo backUp = new FileInfo(fi.FullName + ".write");
-				sr = backUp.CreateText();
-				
-				sr.Write(_xmlData);
-				
-				sr.Close();
+				using(sr = backUp.CreateText())
+					sr.Write(_xmlData);
 				
 				backUp.Replace(fi.FullName, fi.FullName + ".bak");
 			}
@@ -268,20 +254,14 @@ public class FileIO
 		{
 			if(!export.Exists)
 			{
-				sr = export.CreateText();
-				
-				sr.Write(_dataToSave);
-				
-				sr.Close();
+				using(sr = export.CreateText())
+					sr.Write(_dataToSave);
 			}
 			else
 			{
 				FileInfo backUp = new FileInfo(export.FullName + ".write");
-				sr = backUp.CreateText();
-			
-				sr.Write(_dataToSave);
-				
-				sr.Close();
+				using(sr = backUp.CreateText())
+					sr.Write(_dataToSave);
 				
 				backUp.Replace(export.FullName, export.FullName + ".bak");
 			}
@@ -293,18 +273,14 @@ public class FileIO
 		{
 			if(!export.Exists)
 			{
-				sr = export.CreateText();
-				sr.Write(_dataToSave);
-				sr.Close();
+				using(sr = export.CreateText())
+					sr.Write(_dataToSave);
 			}
 			else
 			{
 				FileInfo backUp = new FileInfo(export.FullName + ".write");
-				sr = backUp.CreateText();
-			
-				sr.Write(_dataToSave);
-				
-				sr.Close();
+				using(sr = backUp.CreateText())
+					sr.Write(_dataToSave);
 				
 				backUp.Replace(export.FullName, export.FullName + ".bak");
 			}
@@ -320,7 +296,8 @@ public class FileIO
 		catch(System.Exception e)
 		{
 			EventManager.AddEvent(new SaveStatEvent ("Warning", "--CAUGHT--Crash While Saving Run: " + e.Message) );
-			EventManager.AddNextFrameEvent(new SaveDungeonRunEvent(_profileName, _dungeonRunSaveData));
+			InfoCarrier.GetInfoCarrier().DungeonRunUploadQueue.Add(_dungeonRunSaveData);
+			PopupSaveRetry(_profileName, 0, e.Message);
 		}
 		
 		
@@ -569,8 +546,15 @@ public class FileIO
 				}
 				else
 				{
-					runString = DeflateStream.UncompressString(_bytes);
-					newRun = DungeonRunParser.ParseDungeonRunString (runString);
+					try
+					{
+						runString = DeflateStream.UncompressString(_bytes);
+						newRun = DungeonRunParser.ParseDungeonRunString (runString);
+					}
+					catch(ZlibException)
+					{
+						newRun = null;
+					}
 				}
 					
 				if(newRun != null)
@@ -897,11 +881,13 @@ public class FileIO
 							{
 								SaveData _save = InfoCarrier.GetInfoCarrier().SaveData;
 								if(_save != null)
+								{
 									_save.OrderStampUpload = _orderStamp;
 								
-								string xmlData = SerializeObject(_save);
+									string xmlData = SerializeObject(_save);
 								
-								SaveToDisk(_profileName, _orderStamp, xmlData);
+									SaveToDisk(_profileName, _orderStamp, xmlData);
+								}
 							}
 						}
 						else if(webConnection.text.IndexOf("error", System.StringComparison.CurrentCultureIgnoreCase) > -1)
@@ -1072,6 +1058,8 @@ public class FileIO
 						int currentOrderUpload = InfoCarrier.GetInfoCarrier().SaveData.OrderStampUpload;
 						
 						SaveData websave = DeserializeObject(webConnection.text);
+						if(websave == null)
+							yield break;
 						int webOrder = websave.OrderStamp;
 						
 						if(_saving)

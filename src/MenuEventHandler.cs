@@ -9,7 +9,7 @@ using UnityEngine;
 public class MenuEventHandler : GameEventHandler
 {
 	protected FileIO fileIO = new FileIO();
-	private string loginURL = "http://www.game-cloud.example/SaveLoad.php?junkData=";
+	private string loginURL = "https://www.game-cloud.example/SaveLoad.php?junkData=";
 	// The kingdom's side column of the profile played last.
 	protected KingdomSideInfoPanel kingdomColumn;
 

@@ -8,13 +8,13 @@ public class PlayerConvertItemEvent : GameEvent
     {
         player = _player;
         item = _item;
-        // Amount is fixed when the event is built; ToString reads the item's current value.
+        // Amount is fixed when the event is built, and ToString reports it.
         conversionAmount = _item.ConversionValue;
     }
 
     public override string ToString()
     {
-        string ts = base.ToString() + item.Name + " converted for " + item.ConversionValue;
+        string ts = base.ToString() + item.Name + " converted for " + conversionAmount;
         return ts;
     }
 }

@@ -1,9 +1,9 @@
 /// <summary>
-/// dungeonType is private with no accessor, so handlers cannot read it from outside.
+/// Carries the type of the dungeon whose puzzle was completed.
 /// </summary>
 public class UIShowCompletedPuzzleEvent : GameEvent {
 
-	private System.Type dungeonType;
+	public System.Type dungeonType;
 
 	public UIShowCompletedPuzzleEvent (System.Type _dungeonType) {
 		this.dungeonType = _dungeonType;

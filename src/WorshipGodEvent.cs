@@ -18,6 +18,6 @@ public class WorshipGodEvent : GameEvent {
 	}
 
 	public override string ToString() {
-		return base.ToString() + " Decided to worship ";
+		return base.ToString() + " Decided to worship " + god.Name;
 	}
 }

@@ -48,7 +48,7 @@ public class FileIOTests
 		form.AddField("pass", md5.MD5("secret"));
 		form.AddField("action", "load");
 		form.AddField("profileName", _profileName);
-		return new WWW("http://www.game-cloud.example/SaveLoad.php?junkData=test", form).text;
+		return new WWW("https://www.game-cloud.example/SaveLoad.php?junkData=test", form).text;
 	}
 
 	[Fact]
@@ -164,6 +164,8 @@ public class FileIOTests
 		string saved = File.ReadAllText(runFile);
 		File.WriteAllText(SaveFolder + "/Kingdom/notHex.run", "this is no run");
 		File.WriteAllText(SaveFolder + "/Kingdom/cutShort.run", saved.Substring(0, saved.Length / 4 * 2));
+		File.WriteAllText(SaveFolder + "/Kingdom/notDeflate.run", "FFFFFFFF");
+		new MenuEventHandler();
 
 		List<GameEvent> attached = World.Record(typeof(DungeonRunAttachEvent));
 		fileIO.LoadDungeonRuns("Kingdom");
@@ -184,6 +186,32 @@ public class FileIOTests
 	}
 
 	[Fact]
+	public void RunThatCannotBeWrittenWaitsForRetry()
+	{
+		World.New();
+		new MenuEventHandler();
+		InfoCarrier.GetInfoCarrier().SaveData = NewSave(1, 0);
+		FileIO fileIO = new FileIO();
+		DungeonRunSaveData run = new DungeonRunSaveData(Guid.NewGuid().ToString(), "save-1");
+		run.Class = run.Race = run.DungeonType = new TypeWrapper();
+		// A folder where the run's file goes: every write fails until it is gone.
+		string runFile = SaveFolder + "/Kingdom/" + run.RunGuid + ".run";
+		Directory.CreateDirectory(runFile);
+
+		List<GameEvent> completed = World.Record(typeof(SaveDungeonRunCompleteEvent));
+		fileIO.SaveDungeonRun("Kingdom", run);
+		World.Frames(5);
+		Assert.Single(completed);
+		Assert.True(InfoCarrier.GetInfoCarrier().SaveRetryPanelOpen);
+
+		Directory.Delete(runFile);
+		Assert.True(Engine.Click("Retry"));
+		World.Frames(5);
+		Assert.Equal(run.RunGuid, DungeonRunParser.ParseDungeonRunString(DeflateStream.UncompressString(MyBitConverter.HexStringToBytes(File.ReadAllText(runFile)))).RunGuid);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void ProfileNamesMustBeValidFileNames()
 	{
 		Assert.False(FileIO.IsValidFilename(string.Empty));
@@ -198,6 +226,8 @@ public class FileIOTests
 	{
 		World.New();
 		InfoCarrier infoCarrier = LogIn("secret");
+		List<string> urls = new List<string>();
+		WWW.RegisterServer(GameWebServer.Host, delegate(string _url, WWWForm _form) { urls.Add(_url); return World.server.Answer(_url, _form); });
 		FileIO fileIO = new FileIO();
 		infoCarrier.SaveData = NewSave(3, 0);
 		string data = fileIO.SerializeObject(infoCarrier.SaveData);
@@ -213,6 +243,9 @@ public class FileIOTests
 		// Once the server has it, the save is kept on disk as uploaded.
 		Assert.Equal(3, infoCarrier.SaveData.OrderStampUpload);
 		Assert.True(fileIO.CheckExistence("Kingdom"));
+		// The user and password hash go over https only.
+		Assert.NotEmpty(urls);
+		Assert.All(urls, _url => Assert.StartsWith("https://", _url));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -235,6 +268,24 @@ public class FileIOTests
 
 		Assert.Contains(KingdomManager.interfaceManager.PopupPanels, _panel => _panel is CompareSavesPanel);
 		Assert.Equal(newer, ServerLoad("Kingdom"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void OutOfOrderSaveAgainstAnOldCloudSaveOpensNoPanel()
+	{
+		World.New();
+		InfoCarrier infoCarrier = LogIn("secret");
+		FileIO fileIO = new FileIO();
+		infoCarrier.SaveData = NewSave(10, 0);
+		fileIO.SaveToWeb("Kingdom", 10, 0, SaveOfVersion(33));
+		World.Frames(10);
+
+		infoCarrier.SaveData = NewSave(5, 0);
+		fileIO.SaveToWeb("Kingdom", 5, 0, fileIO.SerializeObject(infoCarrier.SaveData));
+		World.Frames(20);
+
+		Assert.DoesNotContain(KingdomManager.interfaceManager.PopupPanels, _panel => _panel is CompareSavesPanel);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -282,7 +333,7 @@ public class FileIOTests
 		form.AddField("pass", md5.MD5("wrong"));
 		form.AddField("action", "load");
 		form.AddField("profileName", "Kingdom");
-		Assert.Equal("error", new WWW("http://www.game-cloud.example/SaveLoad.php?junkData=test", form).text);
+		Assert.Equal("error", new WWW("https://www.game-cloud.example/SaveLoad.php?junkData=test", form).text);
 
 		List<GameEvent> completed = World.Record(typeof(SaveKingdomCompleteEvent));
 		fileIO.SaveToWeb("Kingdom", 3, 0, fileIO.SerializeObject(infoCarrier.SaveData));

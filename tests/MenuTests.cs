@@ -98,6 +98,11 @@ public class MenuTests
 		Click("Edit");
 		Click("Alice [icon]");
 		Assert.Contains("Delete this profile?", Engine.Screen());
+		// Centred in the view.
+		InfoPanelBase panel = KingdomManager.interfaceManager.PopupPanels.Find(_panel => _panel is ConfirmationPanel);
+		Vector3 centre = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth / 2f, Camera.mainCamera.pixelHeight / 2f, 0f));
+		Assert.Equal(centre.x, panel.transform.position.x + panel.Width / 2, 3);
+		Assert.Equal(centre.y, panel.transform.position.y + panel.Height / 2, 3);
 
 		Click("Yes");
 		Assert.False(new FileIO().CheckExistence("Alice"));
