@@ -24,7 +24,7 @@ public class AdvisorHandsPanelHandler : GameEventHandler
 	public void ProcessGameEvent(QuestCompleteEvent _event)
 	{
 		// Unity's null check also catches a panel that was already destroyed.
-		if (!((UnityEngine.Object)panel == (UnityEngine.Object)null) && _event.questType.Type == panel.QuestType.Type)
+		if (panel != null && _event.questType.Type == panel.QuestType.Type)
 		{
 			panel.Destroy();
 		}
@@ -42,7 +42,7 @@ public class AdvisorHandsPanelHandler : GameEventHandler
 	{
 		// Only the chosen closing event type matches, and only once the panel has been shown, so a
 		// closing event before the panel appears is ignored.
-		if (!(_event.GetType() != closeType) && panel.AlreadyShown)
+		if (_event.GetType() == closeType && panel.AlreadyShown)
 		{
 			EventManager.RemoveHandler(this);
 			panel.FireDeathEvents();

@@ -33,7 +33,7 @@ public class LoginPanel : InfoPanelBase
 		passTxt = string.Empty;
 		float baseWidth = 13.333334f;
 		float baseHeight = 6.666667f;
-		Vector3 screenBottomLeft = Camera.mainCamera.ScreenToWorldPoint(new Vector3((int)((float)Camera.mainCamera.pixelWidth / 2f), (int)((float)Camera.mainCamera.pixelHeight / 2f), 0.0f));
+		Vector3 screenBottomLeft = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth / 2, Camera.mainCamera.pixelHeight / 2, 0.0f));
 		SpriteBase spriteBase = SpriteLoader.GetSpriteLoader().CreatePaperSprite(baseWidth, baseHeight, 2);
 		SetBackground(spriteBase);
 		transform.position = new Vector3(screenBottomLeft.x - baseWidth / 2f, screenBottomLeft.y-baseHeight/2, -15f);
@@ -49,8 +49,8 @@ public class LoginPanel : InfoPanelBase
 		skinLoginError.normal.textColor = Color.red;
 		int width = 400;
 		int height = 200;
-		int left = (int)((double)Camera.mainCamera.pixelWidth / 2.0) - width / 2;
-		int top = (int)((double)Camera.mainCamera.pixelHeight / 2.0) - height / 2;
+		int left = Camera.mainCamera.pixelWidth / 2 - width / 2;
+		int top = Camera.mainCamera.pixelHeight / 2 - height / 2;
 		GUIStyle skinProfile = new GUIStyle();
 		skinProfile.normal.textColor = new Color(0.24f,0.12f,0);;
 		skinProfile.font = textManager.GetFontDo("fonts/DDCalli_24");
