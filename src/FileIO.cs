@@ -246,7 +246,7 @@ public class FileIO
 		{
 		StreamWriter sr;
 		FileInfo export = GetProfileInfo(_profileName, _dungeonRunSaveData.RunGuid);
-		bool _anyNulls = false;
+		bool _anyWritten = false;
 		
 		string _dataToSave = MyBitConverter.ByteArrayToHexString( DeflateStream.CompressString(dungeonRunString.ToString()));
 		
@@ -265,7 +265,7 @@ public class FileIO
 				
 				backUp.Replace(export.FullName, export.FullName + ".bak");
 			}
-			_anyNulls = true;
+			_anyWritten = true;
 		}
 		
 		export = GetProfileInfo_Steam(_profileName, _dungeonRunSaveData.RunGuid);
@@ -284,10 +284,10 @@ public class FileIO
 				
 				backUp.Replace(export.FullName, export.FullName + ".bak");
 			}
-			_anyNulls = true;
+			_anyWritten = true;
 		}
 		
-		if(!_anyNulls)
+		if(!_anyWritten)
 		{
 			SplashPanel.CreateNew();
 			EventManager.AddEvent(new UISetSplashModeEvent(splashScreenMode.login));
@@ -522,11 +522,11 @@ public class FileIO
 		}
 	}
 	
-	private static void LoadRunData(string _profileName, List<DungeonRunSaveData> loadedRuns, FileInfo t)
+	private static void LoadRunData(string _profileName, List<DungeonRunSaveData> loadedRuns, FileInfo _profileInfo)
 	{
 		try
 		{
-			string[] runs = Directory.GetFiles(t.DirectoryName + "/" + _profileName + "/", "*.run");
+			string[] runs = Directory.GetFiles(_profileInfo.DirectoryName + "/" + _profileName + "/", "*.run");
 			
 			for(int i = 0; i < runs.Length; ++i)
 			{

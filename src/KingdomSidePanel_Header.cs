@@ -65,13 +65,13 @@ public class KingdomSidePanel_Header : KingdomSidePanel_Base
 		Width = baseWidth;
 
 		ClearBackground();
-		SpriteBase spriteBase4 = SpriteLoader.GetSpriteLoader().CreatePaperSprite(baseWidth, 20f, 3);
-		AddChild(spriteBase4);
-		spriteBase4.transform.localPosition = new Vector3(0,-20 + Height,0);
+		SpriteBase paper = SpriteLoader.GetSpriteLoader().CreatePaperSprite(baseWidth, 20f, 3);
+		AddChild(paper);
+		paper.transform.localPosition = new Vector3(0,-20 + Height,0);
 
 
-		KingdomSidePanel_Attach attach = (KingdomSidePanel_Attach)spriteBase4.gameObject.AddComponent(typeof(KingdomSidePanel_Attach));
-		spriteBase4.gameObject.AddComponent(typeof(BoxCollider));
+		KingdomSidePanel_Attach attach = (KingdomSidePanel_Attach)paper.gameObject.AddComponent(typeof(KingdomSidePanel_Attach));
+		paper.gameObject.AddComponent(typeof(BoxCollider));
 		attach.Panel = this;
 
 

@@ -33,10 +33,10 @@ public class LoginPanel : InfoPanelBase
 		passTxt = string.Empty;
 		float baseWidth = 13.333334f;
 		float baseHeight = 6.666667f;
-		Vector3 screenBottomLeft = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth / 2, Camera.mainCamera.pixelHeight / 2, 0.0f));
-		SpriteBase spriteBase = SpriteLoader.GetSpriteLoader().CreatePaperSprite(baseWidth, baseHeight, 2);
-		SetBackground(spriteBase);
-		transform.position = new Vector3(screenBottomLeft.x - baseWidth / 2f, screenBottomLeft.y-baseHeight/2, -15f);
+		Vector3 screenCentre = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth / 2, Camera.mainCamera.pixelHeight / 2, 0.0f));
+		SpriteBase background = SpriteLoader.GetSpriteLoader().CreatePaperSprite(baseWidth, baseHeight, 2);
+		SetBackground(background);
+		transform.position = new Vector3(screenCentre.x - baseWidth / 2f, screenCentre.y-baseHeight/2, -15f);
 		userTxt = PlayerPrefs.GetString("dd_user_email");
 	}
 
