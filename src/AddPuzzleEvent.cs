@@ -33,7 +33,6 @@ public class AddPuzzleEvent : GameEvent
     public override string ToString()
     {
         // Throws if built with the parameterless constructor and never given a PuzzleType.
-        string ts = base.ToString() + " adding new puzzle " + this.puzzleType.TypeString;
-        return ts;
+        return base.ToString() + " adding new puzzle " + this.puzzleType.TypeString;
     }
 }

@@ -17,7 +17,6 @@ public class ChangeLevelNumberEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Player is now Level " + level;
-        return ts;
+        return base.ToString() + " Player is now Level " + level;
     }
 }

@@ -12,7 +12,6 @@ public class CheckRaceClassRestrictionEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + "Checking whether this race or class is restricted";
-        return ts;
+        return base.ToString() + "Checking whether this race or class is restricted";
     }
 }

@@ -20,8 +20,7 @@ public class ClassChoiceEvent : GameEvent
         {
             return base.ToString() + "You chose no class?";
         }
-        string ts = base.ToString() + "You chose " + this.classChoice.Name;
-        return ts;
+        return base.ToString() + "You chose " + this.classChoice.Name;
 
     }
 

@@ -15,7 +15,6 @@ public class ConfirmPuzzleEvent : GameEvent
     public override string ToString()
     {
         // Throws if puzzle is null.
-        string ts = base.ToString() + " confirming new puzzle selection " + this.puzzle.ToString();
-        return ts;
+        return base.ToString() + " confirming new puzzle selection " + this.puzzle.ToString();
     }
 }

@@ -33,7 +33,6 @@ public class ExperienceEvent : GameEvent
     public override string ToString()
     {
         // Shows only base experience; the bonus is left out.
-        string ts = base.ToString() + " Player earns " + experience.ToString() + " xp.";
-        return ts;
+        return base.ToString() + " Player earns " + experience.ToString() + " xp.";
     }
 }

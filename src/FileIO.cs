@@ -25,15 +25,13 @@ public class FileIO
 	public string UTF8ByteArrayToString(byte[] characters) 
 	{ 
 		UTF8Encoding encoding = new UTF8Encoding();
-		string constructedString = encoding.GetString(characters);
-		return (constructedString);
+		return encoding.GetString(characters);
 	}
  
 	public byte[] StringToUTF8ByteArray(string pXmlString) 
 	{
 		UTF8Encoding encoding = new UTF8Encoding();
-		byte[] byteArray = encoding.GetBytes(pXmlString);
-		return byteArray;
+		return encoding.GetBytes(pXmlString);
 	}
 	
 	public string SerializeObject(SaveData save) 
@@ -75,10 +73,7 @@ public class FileIO
 		xmlDoc.LoadXml(_saveData);
 		
 		XmlDeserializer xmlDeserializer = new XmlDeserializer();
-		object myObject = xmlDeserializer.Deserialize(xmlDoc);
-		SaveData save = (SaveData)myObject;
-		
-		return save;
+		return (SaveData)xmlDeserializer.Deserialize(xmlDoc);
 		}
 		catch(System.Exception e)
 		{

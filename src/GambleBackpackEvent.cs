@@ -12,8 +12,7 @@ public class GambleBackpackEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Lets GAMBLE!!!";
-        return ts;
+        return base.ToString() + " Lets GAMBLE!!!";
     }
 
 }

@@ -12,7 +12,6 @@ public class GoPlayEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + "You chose to GO PLAY";
-        return ts;
+        return base.ToString() + "You chose to GO PLAY";
     }
 }

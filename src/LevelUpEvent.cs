@@ -19,7 +19,6 @@ public class LevelUpEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Player is now Level " + level;
-        return ts;
+        return base.ToString() + " Player is now Level " + level;
     }
 }

@@ -12,7 +12,6 @@ public class PlayerBerserkTriggerEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Player triggered berserk";
-        return ts;
+        return base.ToString() + " Player triggered berserk";
     }
 }

@@ -14,7 +14,6 @@ public class PlayerConvertItemEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + item.Name + " converted for " + conversionAmount;
-        return ts;
+        return base.ToString() + item.Name + " converted for " + conversionAmount;
     }
 }

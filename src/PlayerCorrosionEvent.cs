@@ -14,7 +14,6 @@ public class PlayerCorrosionEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Player corroded. ";
-        return ts;
+        return base.ToString() + " Player corroded. ";
     }
 }

@@ -12,7 +12,6 @@ public class PlayerCurseCureEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Player cured of one curse";
-        return ts;
+        return base.ToString() + " Player cured of one curse";
     }
 }

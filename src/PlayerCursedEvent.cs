@@ -14,7 +14,6 @@ public class PlayerCursedEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " Player cursed (attempt). ";
-        return ts;
+        return base.ToString() + " Player cursed (attempt). ";
     }
 }

@@ -22,7 +22,6 @@ public class PlayerDealMeleeDamageEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " (Damage: " + damage + ", delay: " + delay + ")";
-        return ts;
+        return base.ToString() + " (Damage: " + damage + ", delay: " + delay + ")";
     }
 }

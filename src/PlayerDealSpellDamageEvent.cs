@@ -20,7 +20,6 @@ public class PlayerDealSpellDamageEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + " (Damage: " + damage + ")";
-        return ts;
+        return base.ToString() + " (Damage: " + damage + ")";
     }
 }

@@ -15,7 +15,6 @@ public class PlayerDeathGazeEvent : GameEvent
     }
     public override string ToString()
     {
-        string ts = base.ToString() + " Player death gazed at. ";
-        return ts;
+        return base.ToString() + " Player death gazed at. ";
     }
 }

@@ -20,7 +20,6 @@ public class RaceChoiceEvent : GameEvent
         {
             return base.ToString() + "You chose no race at all?";
         }
-        string ts = base.ToString() + "You chose " + this.raceChoice.Name;
-        return ts;
+        return base.ToString() + "You chose " + this.raceChoice.Name;
     }
 }

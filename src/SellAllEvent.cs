@@ -10,8 +10,7 @@ public class SellAllEvent : GameEvent
 
     public override string ToString()
     {
-        string ts = base.ToString() + "sell everything!! who needs furniture";
-        return ts;
+        return base.ToString() + "sell everything!! who needs furniture";
     }
 
 }

@@ -36,8 +36,7 @@ public class SetPuzzleCompletionEvent : GameEvent
     public override string ToString()
     {
         // Throws if dungeonType was never set.
-        string ts = base.ToString() + " marking puzzle tied to dungeon " + this.dungeonType.TypeString;
-        return ts;
+        return base.ToString() + " marking puzzle tied to dungeon " + this.dungeonType.TypeString;
     }
 
 }
