@@ -10,7 +10,6 @@ public class AddPuzzleEvent : GameEvent
     public AddPuzzleEvent()
     {
         // for saving
-        return;
     }
 
     public AddPuzzleEvent(Type _puzzleType)

@@ -6,8 +6,6 @@ public class CheckRaceClassRestrictionEvent : GameEvent
     public CheckRaceClassRestrictionEvent()
     {
         this.storeEvent = false;
-
-        return;
     }
 
     public override string ToString()

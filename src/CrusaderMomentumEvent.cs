@@ -8,6 +8,5 @@ public class CrusaderMomentumEvent : GameEvent
 {
     public CrusaderMomentumEvent()
     {
-        return;
     }
 }

@@ -45,11 +45,11 @@ public class DeathPanel: InfoPanelBase
       this.AddChild(exitText);
       // Width is set before the text so the text is laid out within 5 units and its height is
       // known for the next line.
-      exitText.Width = (5);
+      exitText.Width = 5;
       exitText.Text = textManager.GetText("DungeonDeath_Blurb");
       // Placed by its top edge, so the text's bottom sits 2.2 above the panel bottom, clear of the
       // button.
-      exitText.transform.localPosition = new Vector3(1.1f, (2.2f) + exitText.Height, -0.2f);
+      exitText.transform.localPosition = new Vector3(1.1f, 2.2f + exitText.Height, -0.2f);
 
       pickButton = PaperTextButton.CreateNew(5.6f, 1.1f, textManager.GetText("DungeonDeath_Button"), 1);
       pickButton.AddEvent(MouseEventType.mouseRelease, typeof(DungeonDeathExitEvent), new object[] { });

@@ -6,8 +6,6 @@ public class GoPlayEvent : GameEvent
     public GoPlayEvent()
     {
         this.storeEvent = false;
-
-        return;
     }
 
     public override string ToString()

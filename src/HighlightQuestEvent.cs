@@ -13,7 +13,5 @@ public class HighlightQuestEvent : GameEvent
         this.dungeonBuilding = _dungeonBuilding;
 
         this.storeEvent = false;
-
-        return;
     }
 }

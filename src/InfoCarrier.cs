@@ -1,9 +1,5 @@
-#region     // Cs
-
 using System.Collections.Generic;
 using UnityEngine;
-
-#endregion
 
 /// <summary>
 /// Holds the session state that must survive scene changes. Awake fills in defaults, and
@@ -342,8 +338,8 @@ public class InfoCarrier : MonoBehaviour
 
     public bool SecretsEnabled
     {
-        get { ; return secretsEnabled; }
-        set { ; secretsEnabled = value; }
+        get { return secretsEnabled; }
+        set { secretsEnabled = value; }
     }
 
     public bool IsPuzzleDungeon
@@ -354,8 +350,8 @@ public class InfoCarrier : MonoBehaviour
 
     public bool IsValueDungeon
     {
-        get { ; return isValueDungeon; }
-        set { ; isValueDungeon = value; }
+        get { return isValueDungeon; }
+        set { isValueDungeon = value; }
     }
 
     public bool IsLoading
@@ -444,8 +440,8 @@ public class InfoCarrier : MonoBehaviour
 
     public List<System.Type> VictoryClasses
     {
-        get { ; return victoryClasses; }
-        set { ; victoryClasses = value; }
+        get { return victoryClasses; }
+        set { victoryClasses = value; }
     }
 
     public AccoladesEnum VictoryAccolades

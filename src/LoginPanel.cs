@@ -52,10 +52,10 @@ public class LoginPanel : InfoPanelBase
 		int left = Camera.mainCamera.pixelWidth / 2 - width / 2;
 		int top = Camera.mainCamera.pixelHeight / 2 - height / 2;
 		GUIStyle skinProfile = new GUIStyle();
-		skinProfile.normal.textColor = new Color(0.24f,0.12f,0);;
+		skinProfile.normal.textColor = new Color(0.24f,0.12f,0);
 		skinProfile.font = textManager.GetFontDo("fonts/DDCalli_24");
 		GUIStyle skinButton = new GUIStyle();
-		skinButton.normal.textColor = new Color(0.24f,0.12f,0);;
+		skinButton.normal.textColor = new Color(0.24f,0.12f,0);
 		skinButton.font = textManager.GetFontDo("fonts/DDCalli_18");
 		GUI.Label(new Rect(left + 100, top + 20, 100f, 100f), "Login", skinProfile);
 		GUI.Label(new Rect(left + 20, top + 50, 100f, 100f), "e-mail:", skinButton);

@@ -15,7 +15,6 @@ public class MonsterTrophySalesEvent : GameEvent
     public MonsterTrophySalesEvent()
     {
         // for saving
-        return;
     }
 
     public MonsterTrophySalesEvent(Type _monsterType, int _value)

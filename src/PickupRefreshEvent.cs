@@ -5,6 +5,5 @@ public class PickupRefreshEvent : GameEvent
 {
     public PickupRefreshEvent()
     {
-        return;
     }
 }

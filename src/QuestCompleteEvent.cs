@@ -12,7 +12,6 @@ public class QuestCompleteEvent : GameEvent {
 	/// </summary>
 	public QuestCompleteEvent() {
 		// for saving
-		return;
 	}
 
 	public QuestCompleteEvent(Type _questType) {

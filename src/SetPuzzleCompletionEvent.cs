@@ -13,7 +13,6 @@ public class SetPuzzleCompletionEvent : GameEvent
     public SetPuzzleCompletionEvent()
     {
         // for saving
-        return;
     }
 
     public SetPuzzleCompletionEvent(Type _dungeonType)
