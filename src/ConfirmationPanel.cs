@@ -29,19 +29,19 @@ public class ConfirmationPanel : InfoPanelBase
    public static ConfirmationPanel CreateNew(string _message, Type _eventType, object[] _eventArgs)
    {
       GameObject pn = new GameObject();
-      ConfirmationPanel rInfo = (ConfirmationPanel)pn.AddComponent(typeof(ConfirmationPanel));
+      ConfirmationPanel panel = (ConfirmationPanel)pn.AddComponent(typeof(ConfirmationPanel));
 
-      rInfo.message = _message;
-      rInfo.PopulatePanel();
+      panel.message = _message;
+      panel.PopulatePanel();
 
-      rInfo.YesButton.AddEvent(MouseEventType.mouseRelease, _eventType, _eventArgs);
+      panel.YesButton.AddEvent(MouseEventType.mouseRelease, _eventType, _eventArgs);
 
-      rInfo.RefreshPanel();
-      rInfo.Visible = true;
+      panel.RefreshPanel();
+      panel.Visible = true;
 
-      EventManager.AddEvent(new UIRegisterPopupPanelEvent(rInfo));
+      EventManager.AddEvent(new UIRegisterPopupPanelEvent(panel));
 
-      return rInfo;
+      return panel;
    }
 
    /// <summary>
@@ -50,20 +50,20 @@ public class ConfirmationPanel : InfoPanelBase
    public static ConfirmationPanel CreateNew(string _message, Type _eventTypeYes, object[] _eventArgsYes, Type _eventTypeNo, object[] _eventArgsNo)
    {
       GameObject pn = new GameObject();
-      ConfirmationPanel rInfo = (ConfirmationPanel)pn.AddComponent(typeof(ConfirmationPanel));
+      ConfirmationPanel panel = (ConfirmationPanel)pn.AddComponent(typeof(ConfirmationPanel));
 
-      rInfo.message = _message;
-      rInfo.PopulatePanel();
+      panel.message = _message;
+      panel.PopulatePanel();
       
-      rInfo.YesButton.AddEvent(MouseEventType.mouseRelease, _eventTypeYes, _eventArgsYes);
-      rInfo.NoButton.AddEvent(MouseEventType.mouseRelease, _eventTypeNo, _eventArgsNo);
+      panel.YesButton.AddEvent(MouseEventType.mouseRelease, _eventTypeYes, _eventArgsYes);
+      panel.NoButton.AddEvent(MouseEventType.mouseRelease, _eventTypeNo, _eventArgsNo);
 
-      rInfo.RefreshPanel();
-      rInfo.Visible = true;
+      panel.RefreshPanel();
+      panel.Visible = true;
 
-      EventManager.AddEvent(new UIRegisterPopupPanelEvent(rInfo));
+      EventManager.AddEvent(new UIRegisterPopupPanelEvent(panel));
 
-      return rInfo;
+      return panel;
    }
 
    protected override void PopulatePanel()

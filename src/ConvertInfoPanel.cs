@@ -33,17 +33,17 @@ public class ConvertInfoPanel : InfoPanelBase
    public static ConvertInfoPanel CreateNew(string _message)
    {
       GameObject pn = new GameObject();
-      ConvertInfoPanel rInfo = (ConvertInfoPanel)pn.AddComponent(typeof(ConvertInfoPanel));
+      ConvertInfoPanel panel = (ConvertInfoPanel)pn.AddComponent(typeof(ConvertInfoPanel));
 
-      rInfo.message = _message;
-      rInfo.PopulatePanel();
+      panel.message = _message;
+      panel.PopulatePanel();
 
-      rInfo.RefreshPanel();
+      panel.RefreshPanel();
 
-      EventManager.AddEvent(new UIRegisterPopupPanelEvent(rInfo));
+      EventManager.AddEvent(new UIRegisterPopupPanelEvent(panel));
 
 
-      return rInfo;
+      return panel;
    }
 
    protected override void PopulatePanel()

@@ -26,13 +26,13 @@ public class DeathPanel: InfoPanelBase
    public static DeathPanel CreateNew()
    {
       GameObject pn = new GameObject();
-      DeathPanel rInfo = (DeathPanel)pn.AddComponent(typeof(DeathPanel));
+      DeathPanel panel = (DeathPanel)pn.AddComponent(typeof(DeathPanel));
 
-      rInfo.PopulatePanel();
+      panel.PopulatePanel();
 
-      rInfo.RefreshPanel();
+      panel.RefreshPanel();
 
-      return rInfo;
+      return panel;
    }
 
    protected override void PopulatePanel()

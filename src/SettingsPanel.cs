@@ -49,15 +49,15 @@ public class SettingsPanel : InfoPanelBase
    {
 
       GameObject pn = new GameObject();
-      SettingsPanel rInfo = (SettingsPanel)pn.AddComponent(typeof(SettingsPanel));
+      SettingsPanel panel = (SettingsPanel)pn.AddComponent(typeof(SettingsPanel));
 
-      rInfo.PopulatePanel();
+      panel.PopulatePanel();
 
-      rInfo.RefreshPanel();
+      panel.RefreshPanel();
 
-      EventManager.AddEvent(new UIRegisterPopupPanelEvent(rInfo));
+      EventManager.AddEvent(new UIRegisterPopupPanelEvent(panel));
 
-      return rInfo;
+      return panel;
    }
 
 
